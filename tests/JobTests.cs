@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Xunit;
+
+namespace lab13WorkWithThreadAndFileSystem
+{
+    // One class: the jobs share Console and the working folder, so these tests must not run in parallel.
+    public class JobTests : IDisposable
+    {
+        readonly string home = Environment.CurrentDirectory;
+        readonly string w = Directory.CreateTempSubdirectory().FullName;
+        readonly string dir, file, src;
+
+        public JobTests()
+        {
+            Environment.CurrentDirectory = w;
+            dir = Directory.CreateDirectory(w + "/Objects/sub").Parent.FullName;
+            src = Directory.CreateDirectory(w + "/src").FullName;
+            file = w + "/file.txt";
+            File.WriteAllText(file, "hello");
+            File.WriteAllText(dir + "/a.md", "a");
+            File.WriteAllText(src + "/one.txt", "1");
+            File.WriteAllText(src + "/two.bin", "2");
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = home;
+            Directory.Delete(w, true);
+        }
+
+        static string Run(Action job, string input = "")
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+            Console.SetIn(new StringReader(input));
+            job();
+            return output.ToString();
+        }
+
+        [Fact]
+        public void FreeMemory_PrintsOnlyTheNamedDrive()
+        {
+            Assert.Matches(@"^/ - \d+ bytes", Run(() => MINEMEXDiskInfo.FreeMemory("/")));
+            Assert.Empty(Run(() => MINEMEXDiskInfo.FreeMemory("no drive")));
+        }
+
+        [Fact]
+        public void TypeOfDriveSystem() => Assert.StartsWith("Name /,NameOfFileSystem ", Run(() => MINEMEXDiskInfo.TypeOfDriveSystem("/")));
+
+        [Fact]
+        public void DirInfo() => Assert.Contains("Name /,TotalFreeSpace ", Run(MINEMEXDiskInfo.DirInfo));
+
+        [Fact]
+        public void FileInfo_NameExtensionLength_Folder_CreationTime()
+        {
+            Assert.Contains("Name file.txt - Extension .txt - length - 5", Run(() => MINEMEXFileInfo.FullInfo(file)));
+            Assert.Equal(w, Run(() => MINEMEXFileInfo.FullPath(file)).Trim());
+            Assert.Equal(File.GetCreationTime(file).ToString(), Run(() => MINEMEXFileInfo.TimeOfCreation(file)).Trim());
+        }
+
+        [Fact]
+        public void DirInfo_CreationTime_Parent_Subfolders_Files()
+        {
+            Assert.Equal("CraetionTime:" + Directory.GetCreationTime(dir), Run(() => MINEMEXDirInfo.CreationTime(dir)).Trim());
+            Assert.Contains(src, Run(() => MINEMEXDirInfo.GetParentDir(dir)));
+            Assert.Equal(dir + "/sub", Run(() => MINEMEXDirInfo.GetSubDir(dir)).Trim());
+            Assert.Equal("AllFilesOfDirectory:" + dir + "/a.md", Run(() => MINEMEXDirInfo.InfoOfDir(dir)).Trim());
+        }
+
+        [Fact]
+        public void DirInfo_MissingFolder_PrintsNothing()
+        {
+            string none = w + "/none";
+            Assert.Empty(Run(() => { MINEMEXDirInfo.CreationTime(none); MINEMEXDirInfo.GetParentDir(none); MINEMEXDirInfo.GetSubDir(none); MINEMEXDirInfo.InfoOfDir(none); }));
+        }
+
+        [Fact]
+        public void WriteLog_AppendsALineInTheFormOfEachOverload()
+        {
+            Run(() => { MINEMEXDiskInfo.DirInfo(); MINEMEXDirInfo.CreationTime(dir); MINEMEXFileInfo.FullPath(file); });
+            string[] log = File.ReadAllLines(w + "/MINEMEXLog.txt");
+            Assert.StartsWith("Method - DirInfo,Called - ", log[0]);
+            Assert.StartsWith($"Method - CraetionTime,Path - {dir},Called - ", log[1]);
+            Assert.StartsWith($"Method -  FullPath, File - file.txt, Path -  {file}, Called -  ", log[2]);
+        }
+    }
+}
