@@ -10,8 +10,8 @@ namespace lab13WorkWithThreadAndFileSystem
             MINEMEXLog.WriteLog("FDirMethod");
             DirectoryInfo d = new DirectoryInfo(path);
             d.CreateSubdirectory("MINEMEXInspect");
-            string info = path + "\\MINEMEXInspect\\MINEMEXDirinfo.txt";
-            string c = path + "\\MINEMEXInspect\\MINEMEXDirinfocopy.txt";
+            string info = path + "/MINEMEXInspect/MINEMEXDirinfo.txt";
+            string c = path + "/MINEMEXInspect/MINEMEXDirinfocopy.txt";
             using(StreamWriter sw2 = new StreamWriter(info, false))
             {
                 foreach (FileInfo fileInfo in d.GetFiles())
@@ -38,33 +38,33 @@ namespace lab13WorkWithThreadAndFileSystem
             MINEMEXLog.WriteLog("SDirMethod");
             DirectoryInfo d = new DirectoryInfo(path);
             d.CreateSubdirectory("MINEMEXFiles");
-            string c = path + "\\MINEMEXFiles";
+            string c = path + "/MINEMEXFiles";
             string str = Console.ReadLine();
             DirectoryInfo df = new DirectoryInfo(str);
             foreach (FileInfo file in df.GetFiles())
             {
                 if (file.Extension == ".txt")
-                    file.CopyTo(c + "\\" + file.Name, true);
+                    file.CopyTo(c + "/" + file.Name, true);
             }
-            DirectoryInfo df2 = new DirectoryInfo(path + "\\MINEMEXFiles");
-            df2.MoveTo(path + "\\MINEMEXInspect\\MINEMEXFiles");
+            DirectoryInfo df2 = new DirectoryInfo(path + "/MINEMEXFiles");
+            df2.MoveTo(path + "/MINEMEXInspect/MINEMEXFiles");
         }
         public static void TDirMethod(string path)
         {
             MINEMEXLog.WriteLog("TDirMethod");
-            string dirz = path + "\\MINEMEXInspect\\files.zip";
+            string dirz = path + "/MINEMEXInspect/files.zip";
             FileInfo fz = new FileInfo(dirz);
             if (fz.Exists)
                 fz.Delete();
-            ZipFile.CreateFromDirectory(path + "\\MINEMEXInspect\\MINEMEXFiles", path + "\\MINEMEXInspect\\files.zip");
-            ZipFile.ExtractToDirectory(path + "\\MINEMEXInspect\\files.zip", path);
+            ZipFile.CreateFromDirectory(path + "/MINEMEXInspect/MINEMEXFiles", path + "/MINEMEXInspect/files.zip");
+            ZipFile.ExtractToDirectory(path + "/MINEMEXInspect/files.zip", path);
 
         }
 
         public static void FoDirMethod(string path)
         {
             MINEMEXLog.WriteLog("FoDirMethod");
-            string[] text = File.ReadAllLines(path+"\\MINEMEXLog.txt");
+            string[] text = File.ReadAllLines(path+"/MINEMEXLog.txt");
             for(int i =0;i<text.Length;i++)
             {
                 Console.WriteLine(text[i]);

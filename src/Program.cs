@@ -7,23 +7,26 @@ namespace lab13WorkWithThreadAndFileSystem
         static void Main(string[] args)
         {
            
-            MINEMEXDiskInfo.FreeMemory(@"C:\");
-            MINEMEXDiskInfo.TypeOfDriveSystem(@"C:\");
+            string drive = args.Length > 0 ? args[0] : @"C:\";
+            string file = args.Length > 1 ? args[1] : @"C:\file.txt";
+            string dir = args.Length > 2 ? args[2] : @"C:\Objects";
+            MINEMEXDiskInfo.FreeMemory(drive);
+            MINEMEXDiskInfo.TypeOfDriveSystem(drive);
             MINEMEXDiskInfo.DirInfo();
             Console.WriteLine("------------------------------");
-            MINEMEXFileInfo.FullInfo(@"C:\file.txt");
-            MINEMEXFileInfo.FullPath(@"C:\file.txt");
-            MINEMEXFileInfo.TimeOfCreation(@"C:\file.txt");
+            MINEMEXFileInfo.FullInfo(file);
+            MINEMEXFileInfo.FullPath(file);
+            MINEMEXFileInfo.TimeOfCreation(file);
             Console.WriteLine("------------------------------");
-            MINEMEXDirInfo.CreationTime(@"C:\Objects");
-            MINEMEXDirInfo.GetParentDir(@"C:\Objects");
-            MINEMEXDirInfo.GetSubDir(@"C:\Objects");
-            MINEMEXDirInfo.InfoOfDir(@"C:\Objects");
+            MINEMEXDirInfo.CreationTime(dir);
+            MINEMEXDirInfo.GetParentDir(dir);
+            MINEMEXDirInfo.GetSubDir(dir);
+            MINEMEXDirInfo.InfoOfDir(dir);
             Console.WriteLine("------------------------------");
-            MINEMEXFileManagre.FDirMethod(@"C:\Objects");
-            MINEMEXFileManagre.SDirMethod(@"C:\Objects");
-            MINEMEXFileManagre.TDirMethod(@"C:\Objects");
-            MINEMEXFileManagre.FoDirMethod(@"C:\Users\SampleUser\source\repos\lab13WorkWithThreadAndFileSystem\lab13WorkWithThreadAndFileSystem\bin\Debug");
+            MINEMEXFileManagre.FDirMethod(dir);
+            MINEMEXFileManagre.SDirMethod(dir);
+            MINEMEXFileManagre.TDirMethod(dir);
+            MINEMEXFileManagre.FoDirMethod(Environment.CurrentDirectory);
 
 
         }

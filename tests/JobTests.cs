@@ -86,5 +86,50 @@ namespace lab13WorkWithThreadAndFileSystem
             Assert.StartsWith($"Method - CraetionTime,Path - {dir},Called - ", log[1]);
             Assert.StartsWith($"Method -  FullPath, File - file.txt, Path -  {file}, Called -  ", log[2]);
         }
+
+        [Fact]
+        public void FDirMethod_ListsFilesAndSubfoldersInTheCopy()
+        {
+            Run(() => MINEMEXFileManagre.FDirMethod(dir));
+            string[] copy = File.ReadAllLines(dir + "/MINEMEXInspect/MINEMEXDirinfocopy.txt");
+            Assert.Contains("File:" + dir + "/a.md", copy);
+            Assert.Contains("File:" + dir + "/sub", copy);
+            Assert.False(File.Exists(dir + "/MINEMEXInspect/MINEMEXDirinfo.txt"));
+        }
+
+        [Fact]
+        public void SDirMethod_CollectsOnlyTxtFiles()
+        {
+            Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); }, src);
+            Assert.Equal(new[] { "one.txt" }, Directory.GetFiles(dir + "/MINEMEXInspect/MINEMEXFiles").Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void TDirMethod_ZipsTheCollectedFilesAndExtractsThemIntoTheFolder()
+        {
+            Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); MINEMEXFileManagre.TDirMethod(dir); }, src);
+            using (ZipArchive zip = ZipFile.OpenRead(dir + "/MINEMEXInspect/files.zip"))
+                Assert.Equal(new[] { "one.txt" }, zip.Entries.Select(e => e.FullName));
+            Assert.Equal("1", File.ReadAllText(dir + "/one.txt"));
+        }
+
+        [Fact]
+        public void FoDirMethod_PrintsTheLinesThatHoldTheTypedText()
+        {
+            File.WriteAllLines(w + "/MINEMEXLog.txt", new[] { "Method - alpha", "Method - beta" });
+            string[] lines = Run(() => MINEMEXFileManagre.FoDirMethod(w), "alpha").Split(Environment.NewLine);
+            int time = Array.IndexOf(lines, "Time");
+            Assert.Equal(new[] { "Method - alpha" }, lines[(time + 1)..Array.IndexOf(lines, "Po slovy")]);
+        }
+
+        [Fact]
+        public void Main_RunsEveryJobOnTheGivenDriveFileAndFolder()
+        {
+            string output = Run(() => typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "/", file, dir } }), src + "\nfile.txt\n");
+            Assert.Matches(@"(?m)^/ - \d+ bytes", output);
+            Assert.Contains("Name file.txt - Extension .txt", output);
+            Assert.Contains("AllFilesOfDirectory:" + dir + "/a.md", output);
+            Assert.Contains("Time" + Environment.NewLine + "Method -  FullInfo, File - file.txt", output);
+        }
     }
 }
