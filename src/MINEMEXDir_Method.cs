@@ -43,7 +43,7 @@ namespace lab13WorkWithThreadAndFileSystem
         {
             DirectoryInfo d = new DirectoryInfo(path);
             MINEMEXLog.WriteLog("GetParentDir",path);
-            if (d.Exists)
+            if (d.Exists && d.Parent != null)
             {
                 DirectoryInfo[] di = d.Parent.GetDirectories();
                 foreach (DirectoryInfo d1 in di)

@@ -40,13 +40,19 @@ namespace lab13WorkWithThreadAndFileSystem
             d.CreateSubdirectory("MINEMEXFiles");
             string c = path + "/MINEMEXFiles";
             string str = Console.ReadLine();
-            DirectoryInfo df = new DirectoryInfo(str);
-            foreach (FileInfo file in df.GetFiles())
+            if (Directory.Exists(str))
             {
-                if (file.Extension == ".txt")
-                    file.CopyTo(c + "/" + file.Name, true);
+                DirectoryInfo df = new DirectoryInfo(str);
+                foreach (FileInfo file in df.GetFiles())
+                {
+                    if (file.Extension == ".txt")
+                        file.CopyTo(c + "/" + file.Name, true);
+                }
             }
             DirectoryInfo df2 = new DirectoryInfo(path + "/MINEMEXFiles");
+            DirectoryInfo df3 = new DirectoryInfo(path + "/MINEMEXInspect/MINEMEXFiles");
+            if (df3.Exists)
+                df3.Delete(true);
             df2.MoveTo(path + "/MINEMEXInspect/MINEMEXFiles");
         }
         public static void TDirMethod(string path)
@@ -57,7 +63,7 @@ namespace lab13WorkWithThreadAndFileSystem
             if (fz.Exists)
                 fz.Delete();
             ZipFile.CreateFromDirectory(path + "/MINEMEXInspect/MINEMEXFiles", path + "/MINEMEXInspect/files.zip");
-            ZipFile.ExtractToDirectory(path + "/MINEMEXInspect/files.zip", path);
+            ZipFile.ExtractToDirectory(path + "/MINEMEXInspect/files.zip", path, true);
 
         }
 
@@ -79,11 +85,12 @@ namespace lab13WorkWithThreadAndFileSystem
             }
             Console.WriteLine("Time");
             string chars = Console.ReadLine();
-            for (int i = 0; i < text.Length; i++)
-            {
-                if(text[i].Contains(chars))
-                    Console.WriteLine(text[i]);
-            }
+            if (chars != null)
+                for (int i = 0; i < text.Length; i++)
+                {
+                    if(text[i].Contains(chars))
+                        Console.WriteLine(text[i]);
+                }
             Console.WriteLine("Po slovy");
             for (int i = 0; i < text.Length; i++)
             {

@@ -15,13 +15,15 @@ namespace lab13WorkWithThreadAndFileSystem
         {
             FileInfo f = new FileInfo(Path);
             MINEMEXLog.WriteLog("FullInfo", f.Name, Path);
-            Console.WriteLine($"Name {f.Name} - Extension {f.Extension} - length - {f.Length} ");
+            if (f.Exists)
+                Console.WriteLine($"Name {f.Name} - Extension {f.Extension} - length - {f.Length} ");
         }
         public static void TimeOfCreation(string Path)
         {
             FileInfo f = new FileInfo(Path);
             MINEMEXLog.WriteLog("TimeOfCreation", f.Name, Path);
-            Console.WriteLine(f.CreationTime);
+            if (f.Exists)
+                Console.WriteLine(f.CreationTime);
         }
     }
 }

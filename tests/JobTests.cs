@@ -57,6 +57,7 @@ namespace lab13WorkWithThreadAndFileSystem
         public void FileInfo_NameExtensionLength_Folder_CreationTime()
         {
             Assert.Contains("Name file.txt - Extension .txt - length - 5", Run(() => MINEMEXFileInfo.FullInfo(file)));
+            Assert.Empty(Run(() => { MINEMEXFileInfo.FullInfo(w + "/none.txt"); MINEMEXFileInfo.TimeOfCreation(w + "/none.txt"); }));
             Assert.Equal(w, Run(() => MINEMEXFileInfo.FullPath(file)).Trim());
             Assert.Equal(File.GetCreationTime(file).ToString(), Run(() => MINEMEXFileInfo.TimeOfCreation(file)).Trim());
         }
@@ -66,6 +67,7 @@ namespace lab13WorkWithThreadAndFileSystem
         {
             Assert.Equal("CraetionTime:" + Directory.GetCreationTime(dir), Run(() => MINEMEXDirInfo.CreationTime(dir)).Trim());
             Assert.Contains(src, Run(() => MINEMEXDirInfo.GetParentDir(dir)));
+            Assert.Empty(Run(() => MINEMEXDirInfo.GetParentDir("/")));
             Assert.Equal(dir + "/sub", Run(() => MINEMEXDirInfo.GetSubDir(dir)).Trim());
             Assert.Equal("AllFilesOfDirectory:" + dir + "/a.md", Run(() => MINEMEXDirInfo.InfoOfDir(dir)).Trim());
         }
@@ -102,12 +104,16 @@ namespace lab13WorkWithThreadAndFileSystem
         {
             Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); }, src);
             Assert.Equal(new[] { "one.txt" }, Directory.GetFiles(dir + "/MINEMEXInspect/MINEMEXFiles").Select(Path.GetFileName));
+            Run(() => MINEMEXFileManagre.SDirMethod(dir), w + "/none");
+            Run(() => MINEMEXFileManagre.SDirMethod(dir));
+            Assert.Empty(Directory.GetFiles(dir + "/MINEMEXInspect/MINEMEXFiles"));
         }
 
         [Fact]
         public void TDirMethod_ZipsTheCollectedFilesAndExtractsThemIntoTheFolder()
         {
-            Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); MINEMEXFileManagre.TDirMethod(dir); }, src);
+            for (int run = 0; run < 2; run++)
+                Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); MINEMEXFileManagre.TDirMethod(dir); }, src);
             using (ZipArchive zip = ZipFile.OpenRead(dir + "/MINEMEXInspect/files.zip"))
                 Assert.Equal(new[] { "one.txt" }, zip.Entries.Select(e => e.FullName));
             Assert.Equal("1", File.ReadAllText(dir + "/one.txt"));
@@ -120,6 +126,7 @@ namespace lab13WorkWithThreadAndFileSystem
             string[] lines = Run(() => MINEMEXFileManagre.FoDirMethod(w), "alpha").Split(Environment.NewLine);
             int time = Array.IndexOf(lines, "Time");
             Assert.Equal(new[] { "Method - alpha" }, lines[(time + 1)..Array.IndexOf(lines, "Po slovy")]);
+            Assert.Contains("Time" + Environment.NewLine + "Po slovy", Run(() => MINEMEXFileManagre.FoDirMethod(w)));
         }
 
         [Fact]
