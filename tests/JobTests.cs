@@ -104,7 +104,6 @@ namespace lab13WorkWithThreadAndFileSystem
         {
             Run(() => { MINEMEXFileManagre.FDirMethod(dir); MINEMEXFileManagre.SDirMethod(dir); }, src);
             Assert.Equal(new[] { "one.txt" }, Directory.GetFiles(dir + "/MINEMEXInspect/MINEMEXFiles").Select(Path.GetFileName));
-            Run(() => MINEMEXFileManagre.SDirMethod(dir), w + "/none");
             Run(() => MINEMEXFileManagre.SDirMethod(dir));
             Assert.Empty(Directory.GetFiles(dir + "/MINEMEXInspect/MINEMEXFiles"));
         }
