@@ -49,7 +49,7 @@ namespace lab13WorkWithThreadAndFileSystem
                         file.CopyTo(c + "/" + file.Name, true);
                 }
             }
-            DirectoryInfo df2 = new DirectoryInfo(path + "/MINEMEXFiles");
+            DirectoryInfo df2 = new DirectoryInfo(c);
             DirectoryInfo df3 = new DirectoryInfo(path + "/MINEMEXInspect/MINEMEXFiles");
             if (df3.Exists)
                 df3.Delete(true);
@@ -62,8 +62,8 @@ namespace lab13WorkWithThreadAndFileSystem
             FileInfo fz = new FileInfo(dirz);
             if (fz.Exists)
                 fz.Delete();
-            ZipFile.CreateFromDirectory(path + "/MINEMEXInspect/MINEMEXFiles", path + "/MINEMEXInspect/files.zip");
-            ZipFile.ExtractToDirectory(path + "/MINEMEXInspect/files.zip", path, true);
+            ZipFile.CreateFromDirectory(path + "/MINEMEXInspect/MINEMEXFiles", dirz);
+            ZipFile.ExtractToDirectory(dirz, path, true);
 
         }
 
